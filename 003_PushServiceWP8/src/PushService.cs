@@ -1,4 +1,5 @@
 using Microsoft.Phone.Notification;
+using Microsoft.Phone.Shell;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -10,20 +11,26 @@ namespace PushServiceWP8
 {
     public class PushService: IDisposable
     {
+        private HttpNotificationChannel channel;
         public delegate void PushServiceRegistrationCallback(object response, bool isError);
         public delegate void PushServiceMessageCallback(object sender, Dictionary<string, string> response);
         public void RegisterForRemoteNotifications(String channelName, PushServiceRegistrationCallback registrationCallback, PushServiceMessageCallback messageCallback)
         {
             PushServiceRegistrationCallback service = registrationCallback.Invoke;
-            new Thread(() => service("Got Wrong Dll", false)).Start();
+            channel = new HttpNotificationChannel(channelName);
+            channel.ShellToastNotificationReceived += messageCallback.Invoke;
+            channel.Open();
+            service(channel.ChannelUri.ToString(), false);
         }
         
         public void UpdateTile(Int32 count, String title, String backContent)
         {
+            ShellTile.ActiveTiles[0].Update(new StandardTileData { Count = count, Title = title, BackContent = backContent });
         }
         
         public void Dispose()
         {   
+            channel?.Close();
         }
 
     }
