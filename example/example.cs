@@ -13,4 +13,4 @@ FacebookWin8.Login ("email");
 Console.WriteLine ("Facebook: access token " + FacebookWin8.AccessToken);
 
 using var push = new PushService ();
-push.RegisterForRemoteNotifications ("example", (response, isError) => Console.WriteLine ("Push: channel " + response), (sender, toast) => { });
+push.RegisterForRemoteNotifications ("example", (response, _) => Console.WriteLine ("Push: channel " + response), (_, _) => { });

@@ -1,4 +1,4 @@
-// Stands in for the AdMob SDK for Windows Phone 8: it reaches no ad server and has no user to tap an ad.
+// Stands in for the AdMob SDK: it reaches no ad server and has no user to tap an ad.
 using System;
 using System.Collections.Generic;
 

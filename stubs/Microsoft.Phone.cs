@@ -1,4 +1,4 @@
-// Stands in for the phone's push channel, its push service (Send) and the start screen tile.
+// Stands in for the phone's push channel, its service (Send) and the start screen tile.
 using System;
 using System.Collections.Generic;
 

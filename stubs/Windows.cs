@@ -1,4 +1,4 @@
-// Stands in for the Windows 8 sign-in dialog (the user always signs in; no Facebook server) and the app's local settings.
+// Stands in for the Windows 8 sign-in dialog (no Facebook server) and the app's local settings.
 using System;
 using System.Collections;
 using System.Threading.Tasks;
@@ -7,8 +7,9 @@ namespace Windows.Security.Authentication.Web
 {
 	public static class WebAuthenticationBroker
 	{
+		public static bool Cancel;
 		public static Task<string> AuthenticateAsync (Uri requestUri, Uri callbackUri) =>
-			Task.FromResult (callbackUri + "#access_token=" + Guid.NewGuid ());
+			Task.FromResult (Cancel ? "" : callbackUri + "#access_token=" + Guid.NewGuid ());
 	}
 }
 

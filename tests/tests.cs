@@ -58,5 +58,8 @@ public class Tests
 		FacebookWin8.Logout ();
 		FacebookWin8.Init ("app");
 		Assert.False (FacebookWin8.IsLoggedIn);
+		Windows.Security.Authentication.Web.WebAuthenticationBroker.Cancel = true;
+		FacebookWin8.Login ("email");
+		Assert.False (FacebookWin8.LoggingIn);
 	}
 }

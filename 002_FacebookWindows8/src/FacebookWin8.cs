@@ -50,9 +50,12 @@ namespace FacebookWindows8
             var callback = new Uri("https://www.facebook.com/connect/login_success.html");
             var answer = await WebAuthenticationBroker.AuthenticateAsync(new Uri("https://www.facebook.com/dialog/oauth?client_id=" + AppID
                 + "&scope=" + permissions + "&response_type=token&redirect_uri=" + callback), callback);
-            AccessToken = answer.Split("access_token=")[1].Split('&')[0];
-            IsLoggedIn = true;
-            SaveAccessToken();
+            if (answer.Contains("access_token="))
+            {
+                AccessToken = answer.Split("access_token=")[1].Split('&')[0];
+                IsLoggedIn = true;
+                SaveAccessToken();
+            }
             LoggingIn = false;
         }
 
