@@ -16,11 +16,10 @@ namespace PushServiceWP8
         public delegate void PushServiceMessageCallback(object sender, Dictionary<string, string> response);
         public void RegisterForRemoteNotifications(String channelName, PushServiceRegistrationCallback registrationCallback, PushServiceMessageCallback messageCallback)
         {
-            PushServiceRegistrationCallback service = registrationCallback.Invoke;
             channel = new HttpNotificationChannel(channelName);
             channel.ShellToastNotificationReceived += messageCallback.Invoke;
             channel.Open();
-            service(channel.ChannelUri.ToString(), false);
+            registrationCallback(channel.ChannelUri.ToString(), false);
         }
         
         public void UpdateTile(Int32 count, String title, String backContent)
